@@ -20,13 +20,20 @@ static can_msg_t fifo[FIFO_SIZE];
 static int head, count, lock_fd = -1, connected, last_ok = 1;
 static can_filter_t filters[14];
 
-/* Runs a command: 0 while not connected or refused, and remembers the outcome for the error code. */
+/* Judges a command with the lock held: 0 while not connected or refused, and remembers the
+ * outcome for the error code. */
+static int judge(int accepted)
+{
+    int ok = connected && accepted;
+    if (connected) last_ok = ok;
+    return ok;
+}
+
 static int command(int accepted)
 {
     int ok;
     pthread_mutex_lock(&lock);
-    ok = connected && accepted;
-    if (connected) last_ok = ok;
+    ok = judge(accepted);
     pthread_mutex_unlock(&lock);
     return ok;
 }
@@ -99,10 +106,12 @@ int CAN_SetCANStopTransmit(void) { return command(1); }
 
 int CAN_SetCANClearReceiveFIFO(void)
 {
+    int ok;
     pthread_mutex_lock(&lock);
-    if (connected) head = count = 0;
+    ok = judge(1);
+    if (ok) head = count = 0;
     pthread_mutex_unlock(&lock);
-    return command(1);
+    return ok;
 }
 
 int CAN_GetCANErrorCode(uint8_t *code)
@@ -117,26 +126,24 @@ int CAN_GetCANErrorCode(uint8_t *code)
 
 int CAN_SetCANFilter(can_filter_t *filter)
 {
-    int ok = command(filter->num <= 13);
-    if (ok) {
-        pthread_mutex_lock(&lock);
-        filters[filter->num] = *filter;
-        pthread_mutex_unlock(&lock);
-    }
+    int ok;
+    pthread_mutex_lock(&lock);
+    ok = judge(filter->num <= 13);
+    if (ok) filters[filter->num] = *filter;
+    pthread_mutex_unlock(&lock);
     return ok;
 }
 
 int CAN_SetCANSendMessage(can_msg_t *msg)
 {
-    int ok = command(msg->dlc <= 8);
-    if (ok) {
-        pthread_mutex_lock(&lock);
-        if (count < FIFO_SIZE) {
-            fifo[(head + count) % FIFO_SIZE] = *msg;
-            count++;
-            pthread_cond_signal(&arrived);
-        }
-        pthread_mutex_unlock(&lock);
+    int ok;
+    pthread_mutex_lock(&lock);
+    ok = judge(msg->dlc <= 8);
+    if (ok && count < FIFO_SIZE) {
+        fifo[(head + count) % FIFO_SIZE] = *msg;
+        count++;
+        pthread_cond_signal(&arrived);
     }
+    pthread_mutex_unlock(&lock);
     return ok;
 }
