@@ -233,6 +233,15 @@ namespace VTC6220_CAN_Utility
             }
             // Only clears the flag. The receive thread ends once its current wait returns.
             StopThread();
+            // Waits for both worker threads to end before the device is closed, running their
+            // Invoke calls meanwhile so that neither is left blocked on the closing form.
+            foreach (Thread worker in new Thread[] { Thread_Send, Thread_Receive })
+            {
+                while ((worker != null) && !worker.Join(1))
+                {
+                    Application.DoEvents();
+                }
+            }
             CANbus.CAN_Disconnect();
             DisableButtonWhenClose();
             Add_Message("Close.");
@@ -566,9 +575,17 @@ namespace VTC6220_CAN_Utility
             // SelectedIndex is cast straight to ushort, so -1 (nothing selected) becomes 65535.
             can_filter.num = (ushort)comboBox_FilterNum.SelectedIndex;
             // HexNumber accepts hex digits only, without a 0x prefix. Empty or non-hex text, or a
-            // value above FFFFFFFF, makes Parse throw.
-            can_filter.id  = UInt32.Parse(textBox_FilterID.Text, System.Globalization.NumberStyles.HexNumber);
-            can_filter.mid = UInt32.Parse(textBox_FilterMID.Text, System.Globalization.NumberStyles.HexNumber);
+            // value above FFFFFFFF, makes Parse throw, and the filter is not set.
+            try
+            {
+                can_filter.id  = UInt32.Parse(textBox_FilterID.Text, System.Globalization.NumberStyles.HexNumber);
+                can_filter.mid = UInt32.Parse(textBox_FilterMID.Text, System.Globalization.NumberStyles.HexNumber);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                Add_Message("Filter ID or Mask ID format error!!!");
+                return;
+            }
             can_filter.rtr = (ushort)comboBox_FilterRTR.SelectedIndex;
             can_filter.ide = (ushort)comboBox_FilterIDE.SelectedIndex;
             can_filter.act = (ushort)comboBox_FilterAct.SelectedIndex;
@@ -589,20 +606,28 @@ namespace VTC6220_CAN_Utility
         {
             CANbus.can_msg_t msg;
             msg.data = new byte[8];
-            msg.id  = UInt32.Parse(textBox_MsgID.Text, System.Globalization.NumberStyles.HexNumber);
-            msg.ide = (ushort)comboBox_MsgIDE.SelectedIndex;
-            msg.rtr = (ushort)comboBox_MsgRTR.SelectedIndex;
-            msg.dlc = (ushort)comboBox_MsgDLC.SelectedIndex;
-            // All eight bytes are parsed whatever the DLC, so every box must hold 00 to FF even
-            // when unused.
-            msg.data[0] = byte.Parse(textBox_MsgData1.Text, System.Globalization.NumberStyles.HexNumber);
-            msg.data[1] = byte.Parse(textBox_MsgData2.Text, System.Globalization.NumberStyles.HexNumber);
-            msg.data[2] = byte.Parse(textBox_MsgData3.Text, System.Globalization.NumberStyles.HexNumber);
-            msg.data[3] = byte.Parse(textBox_MsgData4.Text, System.Globalization.NumberStyles.HexNumber);
-            msg.data[4] = byte.Parse(textBox_MsgData5.Text, System.Globalization.NumberStyles.HexNumber);
-            msg.data[5] = byte.Parse(textBox_MsgData6.Text, System.Globalization.NumberStyles.HexNumber);
-            msg.data[6] = byte.Parse(textBox_MsgData7.Text, System.Globalization.NumberStyles.HexNumber);
-            msg.data[7] = byte.Parse(textBox_MsgData8.Text, System.Globalization.NumberStyles.HexNumber);
+            try
+            {
+                msg.id  = UInt32.Parse(textBox_MsgID.Text, System.Globalization.NumberStyles.HexNumber);
+                msg.ide = (ushort)comboBox_MsgIDE.SelectedIndex;
+                msg.rtr = (ushort)comboBox_MsgRTR.SelectedIndex;
+                msg.dlc = (ushort)comboBox_MsgDLC.SelectedIndex;
+                // All eight bytes are parsed whatever the DLC, so every box must hold 00 to FF even
+                // when unused.
+                msg.data[0] = byte.Parse(textBox_MsgData1.Text, System.Globalization.NumberStyles.HexNumber);
+                msg.data[1] = byte.Parse(textBox_MsgData2.Text, System.Globalization.NumberStyles.HexNumber);
+                msg.data[2] = byte.Parse(textBox_MsgData3.Text, System.Globalization.NumberStyles.HexNumber);
+                msg.data[3] = byte.Parse(textBox_MsgData4.Text, System.Globalization.NumberStyles.HexNumber);
+                msg.data[4] = byte.Parse(textBox_MsgData5.Text, System.Globalization.NumberStyles.HexNumber);
+                msg.data[5] = byte.Parse(textBox_MsgData6.Text, System.Globalization.NumberStyles.HexNumber);
+                msg.data[6] = byte.Parse(textBox_MsgData7.Text, System.Globalization.NumberStyles.HexNumber);
+                msg.data[7] = byte.Parse(textBox_MsgData8.Text, System.Globalization.NumberStyles.HexNumber);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                Add_Message("Message ID or data format error!!!");
+                return;
+            }
             if (msg.ide == 0)//standard, 11bit
             {
                 // An ID too wide for 11 bits is masked rather than rejected, e.g. 1234 becomes
@@ -819,18 +844,26 @@ namespace VTC6220_CAN_Utility
                 // msg_send, nSendTimer and bSendShowMsg are all filled in before the thread
                 // starts, since the thread reads them from its first line.
                 msg_send.data = new byte[8];
-                msg_send.id = UInt32.Parse(textBox_MsgID.Text, System.Globalization.NumberStyles.HexNumber);
-                msg_send.ide = (ushort)comboBox_MsgIDE.SelectedIndex;
-                msg_send.rtr = (ushort)comboBox_MsgRTR.SelectedIndex;
-                msg_send.dlc = (ushort)comboBox_MsgDLC.SelectedIndex;
-                msg_send.data[0] = byte.Parse(textBox_MsgData1.Text, System.Globalization.NumberStyles.HexNumber);
-                msg_send.data[1] = byte.Parse(textBox_MsgData2.Text, System.Globalization.NumberStyles.HexNumber);
-                msg_send.data[2] = byte.Parse(textBox_MsgData3.Text, System.Globalization.NumberStyles.HexNumber);
-                msg_send.data[3] = byte.Parse(textBox_MsgData4.Text, System.Globalization.NumberStyles.HexNumber);
-                msg_send.data[4] = byte.Parse(textBox_MsgData5.Text, System.Globalization.NumberStyles.HexNumber);
-                msg_send.data[5] = byte.Parse(textBox_MsgData6.Text, System.Globalization.NumberStyles.HexNumber);
-                msg_send.data[6] = byte.Parse(textBox_MsgData7.Text, System.Globalization.NumberStyles.HexNumber);
-                msg_send.data[7] = byte.Parse(textBox_MsgData8.Text, System.Globalization.NumberStyles.HexNumber);
+                try
+                {
+                    msg_send.id = UInt32.Parse(textBox_MsgID.Text, System.Globalization.NumberStyles.HexNumber);
+                    msg_send.ide = (ushort)comboBox_MsgIDE.SelectedIndex;
+                    msg_send.rtr = (ushort)comboBox_MsgRTR.SelectedIndex;
+                    msg_send.dlc = (ushort)comboBox_MsgDLC.SelectedIndex;
+                    msg_send.data[0] = byte.Parse(textBox_MsgData1.Text, System.Globalization.NumberStyles.HexNumber);
+                    msg_send.data[1] = byte.Parse(textBox_MsgData2.Text, System.Globalization.NumberStyles.HexNumber);
+                    msg_send.data[2] = byte.Parse(textBox_MsgData3.Text, System.Globalization.NumberStyles.HexNumber);
+                    msg_send.data[3] = byte.Parse(textBox_MsgData4.Text, System.Globalization.NumberStyles.HexNumber);
+                    msg_send.data[4] = byte.Parse(textBox_MsgData5.Text, System.Globalization.NumberStyles.HexNumber);
+                    msg_send.data[5] = byte.Parse(textBox_MsgData6.Text, System.Globalization.NumberStyles.HexNumber);
+                    msg_send.data[6] = byte.Parse(textBox_MsgData7.Text, System.Globalization.NumberStyles.HexNumber);
+                    msg_send.data[7] = byte.Parse(textBox_MsgData8.Text, System.Globalization.NumberStyles.HexNumber);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    Add_Message("Message ID or data format error!!!");
+                    return;
+                }
                 if (msg_send.ide == 0)//standard, 11bit
                 {
                     if (msg_send.id > 0x7FF)
@@ -848,7 +881,15 @@ namespace VTC6220_CAN_Utility
                     }
                 }
 
-                nSendTimer = Int32.Parse(textBox_AutoMsgTimer.Text, System.Globalization.NumberStyles.Integer);
+                try
+                {
+                    nSendTimer = Int32.Parse(textBox_AutoMsgTimer.Text, System.Globalization.NumberStyles.Integer);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    Add_Message("Auto send timer format error!!!");
+                    return;
+                }
                 if (nSendTimer <= 3)
                 {
                     nSendTimer = 0;

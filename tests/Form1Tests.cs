@@ -122,6 +122,10 @@ namespace CAN_Utility.Tests
                 w.Get<TextBox>("textBox_FilterID").Text = "1FFFFFFF";
                 w.Click("button_FilterSet");
                 Assert.Equal("Set CAN filter success.", w.Last);
+
+                w.Get<TextBox>("textBox_FilterMID").Text = "";
+                w.Click("button_FilterSet");
+                Assert.Equal("Filter ID or Mask ID format error!!!", w.Last);
             }
         }
 
@@ -136,6 +140,11 @@ namespace CAN_Utility.Tests
                 Assert.EndsWith(" ==> ID:0x7FF IDE:0 RTR:1 DLC:3 DATA: 0x19 0x20 0x3A ", w.Lines[3]);
                 Assert.Equal("1", w.Text("textBox_TotalSend"));
                 Assert.Equal("0", w.Text("textBox_TotalErrorSend"));
+
+                w.Get<TextBox>("textBox_MsgID").Text = "";
+                w.Click("button_MsgSend");
+                Assert.Equal("Message ID or data format error!!!", w.Last);
+                Assert.Equal("1", w.Text("textBox_TotalSend"));
             }
         }
 
@@ -144,6 +153,11 @@ namespace CAN_Utility.Tests
         {
             using (var w = new Window())
             {
+                w.Get<TextBox>("textBox_AutoMsgTimer").Text = "1 s";
+                w.Click("button_AutoSend");
+                Assert.Equal("Auto send timer format error!!!", w.Last);
+                Assert.Equal("Auto Send", w.Get<Button>("button_AutoSend").Text);
+
                 w.Get<TextBox>("textBox_AutoMsgTimer").Text = "30";
                 w.Click("button_AutoSend");
                 Assert.Equal("Stop Send", w.Get<Button>("button_AutoSend").Text);
@@ -195,8 +209,12 @@ namespace CAN_Utility.Tests
             string[] lines = null;
             bool buttonsEnabled = true;
             string autoText = null;
+            string sentCount = null;
             using (var w = new Window())
             {
+                // With Show msg off the send thread shows its count only as it ends, which must
+                // happen before the device is closed.
+                w.Get<CheckBox>("checkBox1_AutoSendShowMsg").Checked = false;
                 w.Click("button_AutoSend");
                 Window.Pump(() => w.Text("textBox_TotalReceive") == "1");
                 w.Form.FormClosed += (s, e) =>
@@ -204,10 +222,12 @@ namespace CAN_Utility.Tests
                     lines = w.Lines;
                     buttonsEnabled = w.Get<Button>("button_MsgSend").Enabled || w.Get<Button>("button_Speed").Enabled;
                     autoText = w.Get<Button>("button_AutoSend").Text;
+                    sentCount = w.Text("textBox_TotalSend");
                 };
             }
             Assert.Equal("Close.", lines.Last());
             Assert.Equal("Auto Send", autoText);
+            Assert.NotEqual("0", sentCount);
             Assert.False(buttonsEnabled);
             using (var again = new Window())
             {
