@@ -28,16 +28,16 @@ namespace VTC6220_CAN_Utility
         public void Thread_ReceiveFunction()
         {
             List<String> msgList = new List<String>();
-            CANbus.can_msg_t rtl_msg;
-            rtl_msg.ide = 0;
-            rtl_msg.id = 0;
-            rtl_msg.rtr = 0;
-            rtl_msg.dlc = 0;
+            CANbus.can_msg_t msg_receive;
+            msg_receive.ide = 0;
+            msg_receive.id = 0;
+            msg_receive.rtr = 0;
+            msg_receive.dlc = 0;
             // The data array is allocated once and reused for every received frame.
-            rtl_msg.data = new byte[8];
+            msg_receive.data = new byte[8];
             for (int i = 0; i < 8; i++)
             {
-                rtl_msg.data[i] = 0;
+                msg_receive.data[i] = 0;
             }
             // The flag is set on this thread itself. StopThread clears it, and the loop ends at
             // its next check.
@@ -45,9 +45,9 @@ namespace VTC6220_CAN_Utility
 
             while (bRunReceiveThread)
             {
-                // rtl_msg is reused for every frame. The display loop stops at 8 bytes even if dlc
-                // is larger.
-                if (CANbus.CAN_Receive_Wait(ref rtl_msg, 3) == 1)
+                // msg_receive is reused for every frame. The display loop stops at 8 bytes even if
+                // dlc is larger.
+                if (CANbus.CAN_Receive_Wait(ref msg_receive, 3) == 1)
                 {
                     // Lines are stamped hours:minutes:seconds:milliseconds, e.g. "09:05:03:007 <==
                     // ID:0x7FF IDE:0 RTR:0 DLC:8 DATA: 0x19 ...".
@@ -63,13 +63,13 @@ namespace VTC6220_CAN_Utility
                     msg += " <== ";
                     // X1 prints the ID with as few hex digits as needed, e.g. 0x7FF, while data
                     // bytes always use two.
-                    msg += "ID:0x" + rtl_msg.id.ToString("X1") + " ";
-                    msg += "IDE:" + rtl_msg.ide.ToString("D1") + " ";
-                    msg += "RTR:" + rtl_msg.rtr.ToString("D1") + " ";
-                    msg += "DLC:" + rtl_msg.dlc.ToString("D1") + " DATA: ";
-                    for (int i = 0; (i < 8) && (i < rtl_msg.dlc); i++)
+                    msg += "ID:0x" + msg_receive.id.ToString("X1") + " ";
+                    msg += "IDE:" + msg_receive.ide.ToString("D1") + " ";
+                    msg += "RTR:" + msg_receive.rtr.ToString("D1") + " ";
+                    msg += "DLC:" + msg_receive.dlc.ToString("D1") + " DATA: ";
+                    for (int i = 0; (i < 8) && (i < msg_receive.dlc); i++)
                     {
-                        msg += "0x" + rtl_msg.data[i].ToString("X2") + " ";
+                        msg += "0x" + msg_receive.data[i].ToString("X2") + " ";
                     }
                     msgList.Add(msg);
                     int listSize = msgList.Count;
