@@ -1,6 +1,6 @@
-/* Stand-in for the CAN adapter and its native driver library (a device, not a rebuild).
- * Built into libCANbus.so, which the program loads in place of the real driver. It acts as
- * an adapter in loopback with no other node on the bus: every frame sent is received back. */
+/* Stand-in for the CAN adapter and its native driver library. Built into libCANbus.so,
+ * which the program loads in place of the real driver. It acts as an adapter in loopback
+ * with no other node on the bus: every frame sent is received back. */
 #include <fcntl.h>
 #include <pthread.h>
 #include <stdint.h>
